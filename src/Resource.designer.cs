@@ -43,10 +43,10 @@ namespace ELBERIO {
 		
 		public class Id {
 			
-			// aapt resource value: 0x7f090001
+			// aapt resource value: 0x7f070001
 			public const int imageView1 = 2131165185;
 			
-			// aapt resource value: 0x7f090000
+			// aapt resource value: 0x7f070000
 			public const int webview1 = 2131165184;
 			
 			static Id() {
@@ -59,10 +59,10 @@ namespace ELBERIO {
 		
 		public class Layout {
 			
-			// aapt resource value: 0x7f030000
+			// aapt resource value: 0x7f040000
 			public const int Main = 2130968576;
 			
-			// aapt resource value: 0x7f030001
+			// aapt resource value: 0x7f040001
 			public const int SplashScreen = 2130968577;
 			
 			static Layout() {
@@ -75,7 +75,7 @@ namespace ELBERIO {
 		
 		public class Mipmap {
 			
-			// aapt resource value: 0x7f040000
+			// aapt resource value: 0x7f030000
 			public const int Icon = 2130903040;
 			
 			static Mipmap() {
